@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members; it adds nothing beyond MonoBehaviour.
+/// </summary>
+public class StartpointBlock : MonoBehaviour 
+{
+
+}

@@ -416,6 +416,11 @@ public class Button : MonoBehaviour
 
     
 
+	void OnMouseUpAsButton()
+	{
+		Click();
+	}
+
 	private void Reset()
 	{
 		distanceScrolled = 0;

@@ -2,6 +2,11 @@ using UnityEngine;
 
 public class InGameButton : MonoBehaviour 
 {
+	void OnMouseUpAsButton()
+	{
+		Click();
+	}
+
 	public void Click()
 	{
         // Exit, retry, next and boss set this flag before their handler runs, so every later tap

@@ -1,0 +1,7 @@
+public class CarItem : ShopItem
+{
+	public override void Select()
+	{
+		PlayerProgression.SelectedCar = name;
+	}
+}

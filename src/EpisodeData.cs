@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class EpisodeData
+{
+	public List<CheckpointData> Checkpoints;
+}

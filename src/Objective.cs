@@ -1,0 +1,4 @@
+public class Objective
+{
+	public int Requirement;
+}

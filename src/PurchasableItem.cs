@@ -1,0 +1,5 @@
+public class PurchasableItem
+{
+	public string Name;
+	public int Amount;
+}

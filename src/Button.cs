@@ -60,6 +60,7 @@ public class Button : MonoBehaviour
         {
             ButtonSpriteObject = new GameObject();
             ButtonSpriteObject.name = "TelratorButton";
+            ButtonSpriteObject.AddComponent<SpriteRenderer>();
         }
 
         originalSize = ButtonSpriteObject.transform.localScale;

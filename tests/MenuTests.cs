@@ -169,5 +169,11 @@ public class MenuTests
 		Menu();
 		Get("Main/options_button").GetComponent<Button>().Disabled = true;
 		Check("Main/options_button", "Options", false);
+		GameObject bare = new GameObject { tag = "options_button" };
+		bare.AddComponent<BoxCollider2D>();
+		bare.AddComponent<Button>();
+		Engine.Frame(0.2f);
+		Engine.Tap(bare);
+		Assert.True(Open("Options"));
 	}
 }

@@ -157,7 +157,7 @@ public class Button : MonoBehaviour
 		}
 		else if(gameObject.CompareTag("premium_credits_button"))
 		{
-			if(gameObject.gameObject.name != "Secret Buy Gems Button")
+			if(gameObject.name != "Secret Buy Gems Button")
 			{
 				MenuEvents.instance.OnPremiumCreditButtonClick(
 				GameInfo.CurrentIapHandler.PurchasableItems.Find(x => x.Name.Equals(gameObject.name)));
@@ -196,7 +196,7 @@ public class Button : MonoBehaviour
 		}
 		else if(gameObject.CompareTag("upgrade_button"))
 		{
-			if(!PlayerProgression.ShopTutorialCompleted && (int)GameInfo.TutorialShop==0)
+			if(!PlayerProgression.ShopTutorialCompleted && GameInfo.TutorialShop==Enums.TutorialShopState.UpgradeSpeed)
 			{
 				MenuEvents.instance.OnShopTutorialUpgradeSpeedClick(ref sound);
 				TutorialShopManager.instance.ChangeState();
@@ -428,6 +428,5 @@ public class Button : MonoBehaviour
 		isDragging = false;
 		dragStart = Vector2.zero;
 		MenuEvents.IsScrolling = false;
-		distanceScrolled = 0;
 	}
 }

@@ -94,11 +94,11 @@ public class AchievementItem : MonoBehaviour
 	{
 		// Each text coroutine waits 0.125 s before touching its children.
 		yield return new WaitForSeconds(0.125f);
-		Transform progressBar = transform.FindChild("Progression/Progress Bar").transform;
+		Transform progressBar = transform.FindChild("Progression/Progress Bar");
 		TextMesh progressText = transform.FindChild("Progression/Progress Text").GetComponent<TextMesh>();
 		// Lerp clamps the ratio, so the bar width stays within 0..0.4. For example, 30 of 120
 		// gives 0.1.
-		progressBar.localScale = new Vector3(Mathf.Lerp(0f,0.4f,(float)current/(float)requirement),
+		progressBar.localScale = new Vector3(Mathf.Lerp(0f,0.4f,(float)current/requirement),
 			progressBar.localScale.y,progressBar.localScale.z);
 		progressText.text = current + "/" + requirement;
 	}
